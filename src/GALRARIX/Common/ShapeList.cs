@@ -235,6 +235,46 @@ namespace GALRARIX.Common {
 	            }
 
                 /// <summary>
+                /// Brings the lamps to ShapeCount and lays them out in one row inside Padding, with
+                /// ShapeSpacingPercent % of a lamp's width between two lamps. ResizeControl keeps
+                /// the lamps at ShapeSize and sizes the control to them; otherwise the lamps are
+                /// sized to fill the control.
+                /// </summary>
+                private void UpdateSize()
+                {
+                    UpdateShapeCount();
+                    int count = m_oShapes.Count;
+                    Size lamp;
+                    if (m_lSizeMode == SizeModeEnum.ResizeControl)
+                    {
+                        lamp = m_oShapeSize;
+                        int rowWidth = count * lamp.Width + Math.Max(0, count - 1) * Gap(lamp.Width);
+                        m_oControlSize = new Size(rowWidth + Padding.Horizontal, lamp.Height + Padding.Vertical);
+                        UpdateControlSize();
+                    }
+                    else
+                    {
+                        double slots = count + Math.Max(0, count - 1) * m_lShapeSpacingPercent / 100.0;
+                        int width = count < 1 ? 0 : (int)Math.Floor((ClientSize.Width - Padding.Horizontal) / slots);
+                        lamp = new Size(Math.Max(0, width), Math.Max(0, ClientSize.Height - Padding.Vertical));
+                    }
+                    for (int i = 0; i < count; i++)
+                    {
+                        m_oShapes[i].Bounds = new Rectangle(Padding.Left + i * (lamp.Width + Gap(lamp.Width)), Padding.Top, lamp.Width, lamp.Height);
+                        m_oShapes[i].Visible = true;
+                    }
+                    ShapeContainer1.Bounds = ClientRectangle;
+                    // Diamonds are child controls, so the container goes behind them.
+                    if (Controls.GetChildIndex(ShapeContainer1) != Controls.Count - 1)
+                        ShapeContainer1.SendToBack();
+                }
+
+                private int Gap(int LampWidth)
+                {
+                    return (int)Math.Round(LampWidth * m_lShapeSpacingPercent / 100.0);
+                }
+
+                /// <summary>
                 /// The shape size is scaled by hand because ScaleChildren is turned off. Example: a
                 /// factor of 1.25 turns a 20x16 shape into 25x20.
                 /// </summary>

@@ -50,7 +50,7 @@ namespace GALRARIX.Options
                 {
                     // Setting Text raises TextChanged, which writes the same value back to the
                     // store.
-                    TextItem.TextSelect.Text = m_oOptionStore.Text(TextItem.TextName);
+                    TextItem.TextSelect.Text = m_oOptionStore.get_Text(TextItem.TextName);
                 }
             }
         }
