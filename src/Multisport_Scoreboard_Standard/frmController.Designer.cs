@@ -5,6 +5,7 @@ using Microsoft.VisualBasic.CompilerServices;
 using MD.LED;
 using GALRARIX.Common;
 using GALRARIX.Options;
+using Score_Banner_Pro;
 
 namespace Multisport_Scoreboard_Standard
 {

@@ -33,6 +33,44 @@ namespace Score_Banner_Pro
 
 		internal static GALRARIX.Options.OptionStore SBOptions = new GALRARIX.Options.OptionStore();
 
+		/// <summary>
+		/// The name the options and the window states are saved under in the registry.
+		/// </summary>
+		public const string cAppName = "Multisport Scoreboard Standard";
+
+		public enum ScoreboardTopEnum
+		{
+			Title,
+			Banner
+		}
+
+		/// <summary>
+		/// Registers the text options with their defaults and loads the saved values.
+		/// ShowScoreBannerScreen is read by frmController_Load; this edition has no banner screen.
+		/// </summary>
+		public static void LoadOptions()
+		{
+			SBOptions.TextAdd("ShowDisplayScreen", "1", "");
+			SBOptions.TextAdd("ShowScoreBannerScreen", "0", "");
+			SBOptions.TextAdd("SaveWindowState", "1", "");
+			SBOptions.TextAdd("Title", "Scoreboard", "");
+			SBOptions.TextAdd("TeamNameHome", "Home", "");
+			SBOptions.TextAdd("TeamNameVisitor", "Visitor", "");
+			SBOptions.TextAdd("LogoHome", "", "");
+			SBOptions.TextAdd("LogoVisitor", "", "");
+			SBOptions.TextAdd("ScoreboardLogo", "", "");
+			SBOptions.TextAdd("ScoreboardBanner", "", "");
+			SBOptions.TextAdd("Video1", "", "");
+			SBOptions.TextAdd("Video2", "", "");
+			SBOptions.TextAdd("Video3", "", "");
+			SBOptions.LoadFromRegistry(cAppName);
+		}
+
+		public static bool SaveWindowState()
+		{
+			return Microsoft.VisualBasic.Conversion.Val(SBOptions.get_Text("SaveWindowState")) != 0;
+		}
+
 		public class TeamDisplayItems
 		{
 			// This class stores team index display order information
