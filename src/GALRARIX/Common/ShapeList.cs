@@ -112,7 +112,11 @@ namespace GALRARIX.Common {
 			get { return m_lShape; }
 			set {
 				m_lShape = value;
+				// Adding and removing diamond controls lays the control out; held back until
+				// the swap is done, so the layout does not refill the list halfway through.
+				SuspendLayout();
 				UpdateShapeType();
+				ResumeLayout();
 			}
 		}
 		private Size m_oShapeSize;
