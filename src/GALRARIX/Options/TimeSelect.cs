@@ -62,19 +62,16 @@ namespace GALRARIX.Options
             // 
             nudHours.Name = "nudHours";
             nudHours.TabIndex = 1;
-            nudHours.TextAlign = HorizontalAlignment.Right;
             // 
             // nudMinutes
             // 
             nudMinutes.Name = "nudMinutes";
             nudMinutes.TabIndex = 2;
-            nudMinutes.TextAlign = HorizontalAlignment.Right;
             // 
             // nudSeconds
             // 
             nudSeconds.Name = "nudSeconds";
             nudSeconds.TabIndex = 3;
-            nudSeconds.TextAlign = HorizontalAlignment.Right;
             // 
             // TimeSelect
             // 
