@@ -581,28 +581,25 @@ namespace Multisport_Scoreboard_Standard
 			DateTime now = DateTime.UtcNow;
 			if (this.m_bPeriodRunning)
 			{
-				TimeSpan left = this.m_dtPeriodEnd - now;
-				if (left <= TimeSpan.Zero)
-				{
-					left = TimeSpan.Zero;
-					this.m_bPeriodRunning = false;
-				}
 				this.m_bTicking = true;
-				this.hPeriodTime.Time = left;
+				this.hPeriodTime.Time = TimeLeft(this.m_dtPeriodEnd, now, ref this.m_bPeriodRunning);
 				this.m_bTicking = false;
 			}
 			if (this.m_bShotRunning)
-			{
-				TimeSpan left = this.m_dtShotEnd - now;
-				if (left <= TimeSpan.Zero)
-				{
-					left = TimeSpan.Zero;
-					this.m_bShotRunning = false;
-				}
-				this.hShotClock.Time = left;
-			}
+				this.hShotClock.Time = TimeLeft(this.m_dtShotEnd, now, ref this.m_bShotRunning);
 			if (this.m_bShowTimeOfDay)
 				this.ShowPeriodTime();
+		}
+
+		/// <summary>
+		/// The time left until End; at the end the clock stops at zero.
+		/// </summary>
+		private static TimeSpan TimeLeft(DateTime End, DateTime Now, ref bool Running)
+		{
+			if (End > Now)
+				return End - Now;
+			Running = false;
+			return TimeSpan.Zero;
 		}
 
 		/// <summary>
