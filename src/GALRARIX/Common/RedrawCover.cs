@@ -8,7 +8,6 @@ namespace GALRARIX.Common
     internal class RedrawCover
     {
         private Control m_oTarget;
-        private int m_iCovers;
 
         public RedrawCover(ref Control Target)
         {
@@ -17,18 +16,13 @@ namespace GALRARIX.Common
 
         public void Cover()
         {
-            m_iCovers++;
             m_oTarget.SuspendLayout();
         }
 
         public void Uncover()
         {
-            if (m_iCovers == 0)
-                return;
-            m_iCovers--;
             m_oTarget.ResumeLayout(true);
-            if (m_iCovers == 0)
-                m_oTarget.Invalidate(true);
+            m_oTarget.Invalidate(true);
         }
     }
 }
