@@ -54,6 +54,28 @@ namespace Scoreboard.Tests
             Raise(c, "OnKeyUp", new KeyEventArgs(KeyCode));
         }
 
+        /// <summary>
+        /// Queues the key to the focused control as Mono's X11 driver queues a typed one, and lets
+        /// Application.Run's loop take it: unlike DoEvents, that loop sends it through the key
+        /// preprocessing (input or dialog key) first, as in the running program.
+        /// </summary>
+        private static void Type(Keys KeyCode)
+        {
+            Assembly forms = typeof(Control).Assembly;
+            Type xplatUI = forms.GetType("System.Windows.Forms.XplatUI");
+            object focus = xplatUI.GetMethod("GetFocus", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            object keyDown = Enum.ToObject(forms.GetType("System.Windows.Forms.Msg"), 0x100);
+            xplatUI.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), keyDown.GetType(), typeof(IntPtr), typeof(IntPtr) }, null)
+                .Invoke(null, new[] { focus, keyDown, (IntPtr)(int)KeyCode, IntPtr.Zero });
+            using (ApplicationContext loop = new ApplicationContext())
+            using (Timer timer = new Timer { Interval = 30 })
+            {
+                timer.Tick += (sender, e) => loop.ExitThread();
+                timer.Start();
+                Application.Run(loop);
+            }
+        }
+
         private void AssertShown(string Home, string Visitor, string Period, string Time)
         {
             Assert.Equal(new[] { Home, Visitor, Period, Time }, new[] { c.lednScoreHome.Text, c.lednScoreVisitor.Text, c.lednPeriod.Text, c.ledtPeriodTime.Text });
@@ -341,6 +363,29 @@ namespace Scoreboard.Tests
                 Assert.Equal(Screen.FromControl(s).Bounds, s.Bounds);
                 Raise(s, "OnKeyDown", new KeyEventArgs(Keys.F11));
                 Assert.NotEqual(FormBorderStyle.None, s.FormBorderStyle);
+            });
+        }
+
+        [Fact]
+        public void ArrowKeys_TypedOnAFocusedElementChangeItAndMoveTheFrame()
+        {
+            WithProgram(() =>
+            {
+                c.lednScoreHome.Focus();
+                Type(Keys.Up);
+                Type(Keys.Up);
+                Type(Keys.Down);
+                Assert.Same(c.lednScoreHome, c.MyHighlight.Element);
+                Type(Keys.Right);
+                Type(Keys.Up);
+                Assert.Same(c.ledtPeriodTime, c.MyHighlight.Element);
+                Assert.Equal(c.Controls.GetChildIndex(c.ledtPeriodTime) + 1, c.Controls.GetChildIndex(c.MyHighlight));
+                Type(Keys.Right);
+                Type(Keys.Up);
+                Type(Keys.Right);
+                Type(Keys.Up);
+                AssertShown("1", "1", "2", "00:01");
+                Assert.True(c.lednScoreHome.Focused && c.MyHighlight.Visible);
             });
         }
 

@@ -48,7 +48,9 @@ namespace GALRARIX.Common
             Control.ControlCollection siblings = Element.Parent.Controls;
             if (Parent != Element.Parent)
                 siblings.Add(this);
-            siblings.SetChildIndex(this, siblings.GetChildIndex(Element) + 1);
+            // Taken out from in front of Element, the frame moves Element up one place.
+            int index = siblings.GetChildIndex(Element);
+            siblings.SetChildIndex(this, siblings.GetChildIndex(this) < index ? index : index + 1);
             Bounds = Rectangle.Inflate(Element.Bounds, frame, frame);
             Visible = !(HideHighlight || KeepHidden);
         }
