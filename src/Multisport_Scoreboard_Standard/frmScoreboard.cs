@@ -482,6 +482,14 @@ namespace Multisport_Scoreboard_Standard
 		private bool m_bBuzzing;
 		private bool m_bClosing;
 
+		protected override void ScaleControl(System.Drawing.SizeF factor, System.Windows.Forms.BoundsSpecified specified)
+		{
+			Microsoft.VisualBasic.PowerPacks.ShapeContainer shapes = this.ShapeContainer1;
+			GALRARIX.Common.CommonFunctions.ScaleShapes(ref shapes, factor, specified);
+			this.ShapeContainer1 = shapes;
+			base.ScaleControl(factor, specified);
+		}
+
 		public frmScoreboard()
 		{
 			this.FormClosing += this.frmScoreboard_FormClosing;

@@ -407,6 +407,21 @@ namespace Scoreboard.Tests
         }
 
         [Fact]
+        public void Scoreboard_ScaledFramesMoveWithTheControls()
+        {
+            Ui.Run(() =>
+            {
+                modScoreboard.LoadOptions();
+                s = MyProject.Forms.frmScoreboard;
+                int gap = s.shpOuter.Bounds.Right - s.picTeamLogoVisitor.Right;
+                s.Scale(new SizeF(2f, 2f));
+                Assert.InRange(s.shpOuter.Bounds.Right - s.picTeamLogoVisitor.Right, gap * 2 - 2, gap * 2 + 2);
+                MyProject.Forms.frmController.Dispose();
+                s.Dispose();
+            });
+        }
+
+        [Fact]
         public void Resize_StretchesTheElementsOfBothWindows()
         {
             WithProgram(() =>
