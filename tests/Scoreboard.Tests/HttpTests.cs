@@ -43,7 +43,7 @@ namespace Scoreboard.Tests
             {
                 HttpServerRequest request = context.Request;
                 requests.Add(request);
-                url = request.Url.AbsoluteUri;
+                url = request.Url.OriginalString;
                 query = request.QueryString["b"];
                 body = request.Body;
                 user = request.Username;
@@ -58,7 +58,7 @@ namespace Scoreboard.Tests
             try
             {
                 Assert.NotEqual(0, bound.Port);
-                string auth = Convert.ToBase64String(Encoding.UTF8.GetBytes("anna:se cret"));
+                string auth = Convert.ToBase64String(Encoding.UTF8.GetBytes("anna:se c:ret"));
                 string answer = Exchange(bound,
                     "POST /score?a=1&b=x%20y HTTP/1.1\r\nHost: 127.0.0.1\r\nX-Test: yes\r\n",
                     "Authorization: Basic " + auth + "\r\nContent-Length: 11\r\n\r\nhello",
@@ -71,7 +71,7 @@ namespace Scoreboard.Tests
                 Assert.Equal("yes", header);
                 Assert.Equal("hello\r\nworld", body);
                 Assert.Equal("anna", user);
-                Assert.Equal("se cret", password);
+                Assert.Equal("se c:ret", password);
                 Assert.StartsWith("HTTP/1.1 200 OK\r\n", answer);
                 Assert.Contains("\r\nContent-Length: 9\r\n", answer);
                 Assert.Contains("\r\nContent-Type: text/html\r\n", answer);
@@ -83,6 +83,10 @@ namespace Scoreboard.Tests
                 Assert.StartsWith("HTTP/1.1 401 Unauthorized\r\n", answer);
                 Assert.Contains("\r\nWWW-Authenticate: Basic realm=\"Test Realm\"\r\n", answer);
                 Assert.Equal("", requests[1].Username);
+
+                Exchange(bound, "GET /score?b=z HTTP/1.0\r\n\r\n");
+                Assert.Equal("/score?b=z", url);
+                Assert.Equal("z", query);
             }
             finally
             {

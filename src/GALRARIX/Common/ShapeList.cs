@@ -674,6 +674,7 @@ namespace GALRARIX.Common {
                     public override void Remove()
                     {
                         m_oShapeContainer.Shapes.Remove(m_oSimpleShape);
+                        m_oShapeContainer.LocationChanged -= m_oShapeContainer_LocationChanged;
                     }
                     public override bool Visible {
                         get { return m_oSimpleShape.Visible; }
@@ -791,6 +792,7 @@ namespace GALRARIX.Common {
                     public override void Remove()
                     {
                         m_oContainer.Controls.Remove(m_oDiamond);
+                        m_oDiamond.Dispose();
                     }
 
                     protected override Color ShapeColor {

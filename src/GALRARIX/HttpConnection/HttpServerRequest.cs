@@ -96,7 +96,9 @@ namespace GALRARIX.HttpConnection
 				Uri URI = Url;
 				if (URI != null)
 				{
-					string QStr = URI.Query;
+					// a relative Uri (no usable Host header) has no Query, so it is taken from the raw url
+					int QPos = RawUrl.IndexOf('?');
+					string QStr = URI.IsAbsoluteUri ? URI.Query : (QPos < 0 ? "" : RawUrl.Substring(QPos));
 					if (QStr != "")
 					{
 						return System.Web.HttpUtility.ParseQueryString(QStr);
@@ -280,7 +282,8 @@ namespace GALRARIX.HttpConnection
 							// gracefull handling for nonBase64 encoding.
 							return;
 						}
-						string[] ValueParts = Data.Split(new string[] { ":"}, StringSplitOptions.None);
+						// only the first colon splits, as a password may hold colons of its own
+						string[] ValueParts = Data.Split(new string[] { ":"}, 2, StringSplitOptions.None);
 						// [0] = username, [1] = password
 						if (ValueParts.Length >= 2)
 						{

@@ -80,6 +80,8 @@ namespace GALRARIX.Options
 
         public void Destroy()
         {
+            foreach (TextInfo TextItem in m_oTextSelects)
+                TextItem.TextSelect.TextChanged -= new TextSelect.TextChangedEventHandler(TextChanged);
             m_oOptionStore = null;
             m_oTextSelects = null;
         }
