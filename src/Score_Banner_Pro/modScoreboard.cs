@@ -161,16 +161,16 @@ namespace Score_Banner_Pro
 				SortedDictionary<string, TeamDisplayItem> hold = new SortedDictionary<string, TeamDisplayItem>();
 				int numitems;
 
-				numitems = Items.Keys.Count;
+				numitems = SBOptions.TextNames.Count;
 				foreach (string elem in Items.Keys)
 				{
 					tdi = Items[elem];
 					if (tdi.SortOrder != 0 || ShowNotVisible)
 					{
-						// Subtracting from the item count flips the order. With three items,
-						// orders 1, 2 and 3 give keys starting "2", "1" and "0", so order 3 comes
-						// first. A hidden item (order 0) gets key "3…" and comes last when
-						// ShowNotVisible is true.
+						// Subtracting from the number of orders that LoadSettings defines (three,
+						// even when an item is not allowed) flips the order. Orders 1, 2 and 3 give
+						// keys starting "2", "1" and "0", so order 3 comes first. A hidden item
+						// (order 0) gets key "3…" and comes last when ShowNotVisible is true.
 						hold.Add(Conversions.ToString(checked(numitems - tdi.SortOrder)) + tdi.DisplayText, tdi);
 					}
 				}

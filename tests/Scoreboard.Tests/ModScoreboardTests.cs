@@ -34,6 +34,9 @@ namespace Scoreboard.Tests
             modScoreboard.TeamDisplayItems loaded = new modScoreboard.TeamDisplayItems(program, true, true, true);
             Assert.Equal(new[] { "Team Name", "Team Score" }, loaded.ItemsSorted(false).Values.Select(i => i.ToString()));
             Assert.Equal(new long[] { 2, 3 }, loaded.ItemsSorted(false).Values.Select(i => i.SortOrder));
+
+            modScoreboard.TeamDisplayItems noName = new modScoreboard.TeamDisplayItems(NewProgramName(), true, false, true);
+            Assert.Equal(new[] { "Team Score", "Team Logo" }, noName.ItemsSortedReversed(false).Values.Select(i => i.ToString()));
         }
 
         [Fact]
