@@ -41,19 +41,19 @@ namespace GALRARIX.HttpConnection
 			set
 			{
 				GALRARIX.NetworkConnection.NetServer.DataReceivedEventHandler _m_oServer_DataReceived = m_oServer_DataReceived;
-				GALRARIX.NetworkConnection.NetServer.ClientDisonnectedEventHandler _m_oServer_ClientDisonnected = m_oServer_ClientDisonnected;
+				GALRARIX.NetworkConnection.NetServer.ClientDisconnectedEventHandler _m_oServer_ClientDisconnected = m_oServer_ClientDisconnected;
 				GALRARIX.NetworkConnection.NetServer.ClientConnectedEventHandler _m_oServer_ClientConnected = m_oServer_ClientConnected;
 				if (_m_oServer != null)
 				{
 					_m_oServer.DataReceived -= _m_oServer_DataReceived;
-					_m_oServer.ClientDisonnected -= _m_oServer_ClientDisonnected;
+					_m_oServer.ClientDisconnected -= _m_oServer_ClientDisconnected;
 					_m_oServer.ClientConnected -= _m_oServer_ClientConnected;
 				}
 				_m_oServer = value;
 				if (_m_oServer != null)
 				{
 					_m_oServer.DataReceived += _m_oServer_DataReceived;
-					_m_oServer.ClientDisonnected += _m_oServer_ClientDisonnected;
+					_m_oServer.ClientDisconnected += _m_oServer_ClientDisconnected;
 					_m_oServer.ClientConnected += _m_oServer_ClientConnected;
 				}
 			}
@@ -123,8 +123,7 @@ namespace GALRARIX.HttpConnection
 		// start the server listening on the endpoint passed
 		public IPEndPoint Start(ref IPEndPoint Endpoint)
 		{
-			IPEndPoint LocalEndpoint = m_oServer.Start(ref Endpoint);
-			return LocalEndpoint;
+			return m_oServer.Start(ref Endpoint);
 		}
 		
 		// stop the server listening..
@@ -156,7 +155,7 @@ namespace GALRARIX.HttpConnection
 		}
 		
 		// this function sorts out the client information disconnection.
-		private void m_oServer_ClientDisonnected(ref TcpClient OldClient)
+		private void m_oServer_ClientDisconnected(ref TcpClient OldClient)
 		{
 			
 			ClientInfo Info = FindClient(ref OldClient);
@@ -188,7 +187,7 @@ namespace GALRARIX.HttpConnection
 			
 		}
 		
-		// this function handles the scanning through the m_lClients collection for a client info class with the
+		// this function handles the scanning through the m_oClients collection for a client info class with the
 		// client object passed
 		private ClientInfo FindClient(ref TcpClient Client)
 		{
@@ -339,9 +338,9 @@ namespace GALRARIX.HttpConnection
 		// this sub raises the event which passes the complete context to the handling code.
 		private void RaiseRequest(ref HttpServerRequest Request)
 		{
-			HttpServer myTemp = this;
-			TcpClient tempRefParam = Request.Client;
-			HttpServerResponse Response = new HttpServerResponse(ref myTemp, ref tempRefParam);
+			HttpServer Server = this;
+			TcpClient Client = Request.Client;
+			HttpServerResponse Response = new HttpServerResponse(ref Server, ref Client);
 			HttpServerContext Context = new HttpServerContext(ref Request, ref Response);
 			if (ClientRequestEvent != null)
 			{
@@ -369,32 +368,32 @@ namespace GALRARIX.HttpConnection
 			
 			ResponseData = ResponseData + "HTTP/1.1 " + ((int) Response.StatusCode).ToString("D") + " " + Response.StatusCode.ToString("G") + "\r\n";
 			
-			NameValueCollection tempRefParam = Response.Headers;
+			NameValueCollection Headers = Response.Headers;
 			if (Response.Headers.Count > 0)
 			{
-				ResponseData = ResponseData + HeadersToString(ref tempRefParam) + "\r\n";
+				ResponseData = ResponseData + HeadersToString(ref Headers) + "\r\n";
 			}
-			Response.Headers = tempRefParam;
+			Response.Headers = Headers;
 			
 			ResponseData = ResponseData + "\r\n";
 			ResponseData = ResponseData + Response.Body;
 			
-			TcpClient tempRefParam3 = Response.Client;
-			m_oServer.SendData(ref tempRefParam3, ref ResponseData);
+			TcpClient Client = Response.Client;
+			m_oServer.SendData(ref Client, ref ResponseData);
 			try
 			{
-				tempRefParam3 = Response.Client;
-				byte[] tempRefParam6 = Response.BodyBytes;
-				m_oServer.SendDataBytes(ref tempRefParam3, ref tempRefParam6);
-				Response.BodyBytes = tempRefParam6;
+				Client = Response.Client;
+				byte[] BodyBytes = Response.BodyBytes;
+				m_oServer.SendDataBytes(ref Client, ref BodyBytes);
+				Response.BodyBytes = BodyBytes;
 			}
 			catch (System.Exception)
 			{
 				// just gracefull cope
 			}
 			
-			tempRefParam3 = Response.Client;
-			m_oServer.DisconnectClient(ref tempRefParam3);
+			Client = Response.Client;
+			m_oServer.DisconnectClient(ref Client);
 			
 			return true;
 		}
@@ -404,8 +403,7 @@ namespace GALRARIX.HttpConnection
 		private void ProcessResponseBeforeSending(ref HttpServerResponse Response)
 		{
 			
-			long ContentLength = 0;
-			ContentLength = Response.Body.Length;
+			long ContentLength = Response.Body.Length;
 			
 			try
 			{

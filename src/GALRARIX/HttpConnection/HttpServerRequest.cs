@@ -22,7 +22,7 @@ namespace GALRARIX.HttpConnection
 		private NameValueCollection m_oQueryString;
 		private string m_sRawUrl;
 		
-		private object m_FirstBodyAdd;
+		private bool m_FirstBodyAdd;
 		private string m_sBody;
 		
 		private TcpClient m_oClient;
@@ -167,7 +167,7 @@ namespace GALRARIX.HttpConnection
 		// this adds a new body data chunck
 		internal void AddBody(ref string NewBody)
 		{
-			if (Convert.ToBoolean(m_FirstBodyAdd))
+			if (m_FirstBodyAdd)
 			{
 				// do not add a carriage return on the first add to keep it in tact
 				m_FirstBodyAdd = false;

@@ -16,11 +16,11 @@ namespace GALRARIX.NetworkConnection
     {
         public delegate void ClientConnectedEventHandler(ref TcpClient NewClient);
         public delegate void DataReceivedEventHandler(ref TcpClient Client, string Message);
-        public delegate void ClientDisonnectedEventHandler(ref TcpClient OldClient);
+        public delegate void ClientDisconnectedEventHandler(ref TcpClient OldClient);
 
         public event ClientConnectedEventHandler ClientConnected;
         public event DataReceivedEventHandler DataReceived;
-        public event ClientDisonnectedEventHandler ClientDisonnected;
+        public event ClientDisconnectedEventHandler ClientDisconnected;
 
         private readonly object m_oEventLock = new object();
         private readonly List<TcpClient> m_oClients = new List<TcpClient>();
@@ -81,7 +81,7 @@ namespace GALRARIX.NetworkConnection
             }
             Forget(Client);
             lock (m_oEventLock)
-                ClientDisonnected?.Invoke(ref Client);
+                ClientDisconnected?.Invoke(ref Client);
         }
 
         private void Forget(TcpClient Client)
