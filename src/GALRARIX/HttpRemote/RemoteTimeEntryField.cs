@@ -1,3 +1,4 @@
+using System;
 using GALRARIX.Handlers;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -53,19 +54,19 @@ namespace GALRARIX.HttpRemote
             string sActionSubType = "hours";
             // Multiplier is ticks per unit: 36,000,000,000 ticks per hour, 600,000,000 per minute
             // and 10,000,000 per second, matching the tick value that RemoteTime parses.
-            GetHtmlSingleEntry(iNextKey, ref sRetVal, ref sLabelText, ref sActionSubType, m_lWidthHours, ref bNeedSpacer, 36000000000);
+            GetHtmlSingleEntry(iNextKey, ref sRetVal, ref sLabelText, ref sActionSubType, m_lWidthHours, ref bNeedSpacer, TimeSpan.TicksPerHour);
             sLabelText = "Min";
             sActionSubType = "minutes";
-            GetHtmlSingleEntry(iNextKey, ref sRetVal, ref sLabelText, ref sActionSubType, m_lWidthMinutes, ref bNeedSpacer, 600000000);
+            GetHtmlSingleEntry(iNextKey, ref sRetVal, ref sLabelText, ref sActionSubType, m_lWidthMinutes, ref bNeedSpacer, TimeSpan.TicksPerMinute);
             sLabelText = "Sec";
             sActionSubType = "seconds";
-            GetHtmlSingleEntry(iNextKey, ref sRetVal, ref sLabelText, ref sActionSubType, m_lWidthSeconds, ref bNeedSpacer, 10000000);
+            GetHtmlSingleEntry(iNextKey, ref sRetVal, ref sLabelText, ref sActionSubType, m_lWidthSeconds, ref bNeedSpacer, TimeSpan.TicksPerSecond);
             // Ticks per fraction step: a divisor of 10 gives 1,000,000 (tenths), a divisor of 100
             // gives 100,000. A divisor of zero or less leaves the multiplier at 0 and so avoids
             // division by zero; the box is still drawn if its width is positive.
             if (m_lPartialSecondsDivisor > 0)
             {
-                lPbMultiplier = 10000000 / m_lPartialSecondsDivisor;
+                lPbMultiplier = TimeSpan.TicksPerSecond / m_lPartialSecondsDivisor;
             }
             sActionSubType = "partialseconds";
             GetHtmlSingleEntry(iNextKey, ref sRetVal, ref m_sPartialSecondsText, ref sActionSubType, m_lPartialSecondsWidth, ref bNeedSpacer, lPbMultiplier);
