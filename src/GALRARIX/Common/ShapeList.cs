@@ -404,7 +404,7 @@ namespace GALRARIX.Common {
                 {
 		            if(m_oShapes.Count < 1)
 			            return;
-                    int Index = (int)(m_oShapes.Count - 1);
+                    int Index = m_oShapes.Count - 1;
                     ShapeListShape TheShape = m_oShapes[Index];
                     // Unhooking the click handler keeps a removed shape from raising ShapeClick
                     // again.
@@ -440,16 +440,14 @@ namespace GALRARIX.Common {
             
                 private void UpdateShapeCount()
                 {
-                    long LoopTo;
                     // Adds from the tail until the list holds ShapeCount entries. New shapes start
                     // hidden, so a later placement step has to position them and show them.
-                    for (LoopTo = (long)(m_oShapes.Count + 1); LoopTo <= m_lShapeCount; LoopTo++)
+                    for (long i = m_oShapes.Count + 1; i <= m_lShapeCount; i++)
                         ShapeAdd(ref m_oShapes);
-                    long LoopTo1 = m_lShapeCount + 1;
                     // Removes from the tail while the list holds more than ShapeCount entries.
                     // Example: 7 shapes with ShapeCount 4 removes the last three and keeps the
                     // first four, so their lit state survives.
-                    for (long i = m_oShapes.Count; LoopTo1 <= i; i += -1L)
+                    for (long i = m_oShapes.Count; i > m_lShapeCount; i--)
                         ShapeRemove(ref m_oShapes);
                 }
             

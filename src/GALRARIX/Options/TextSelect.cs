@@ -381,21 +381,21 @@ namespace GALRARIX.Options
         {
             KeyDownEventHandler handler = KeyDownEvent;
             if (handler != null)
-                handler(RuntimeHelpers.GetObjectValue(sender), e);
+                handler(sender, e);
         }
 
         private void txtText_KeyPress(object sender, KeyPressEventArgs e)
         {
             KeyPressEventHandler handler = KeyPressEvent;
             if (handler != null)
-                handler(RuntimeHelpers.GetObjectValue(sender), e);
+                handler(sender, e);
         }
 
         private void txtText_KeyUp(object sender, KeyEventArgs e)
         {
             KeyUpEventHandler handler = KeyUpEvent;
             if (handler != null)
-                handler(RuntimeHelpers.GetObjectValue(sender), e);
+                handler(sender, e);
         }
         /// <summary>
         /// The children and both stored widths are scaled here; a box 100 wide at factor 1.25
@@ -406,8 +406,8 @@ namespace GALRARIX.Options
         {
             lblName.Scale(factor);
             txtText.Scale(factor);
-            m_lBoxWidth = checked((long)Math.Round((double)(m_lBoxWidth * factor.Width)));
-            m_lLabelWidth = checked((long)Math.Round((double)(m_lLabelWidth * factor.Width)));
+            m_lBoxWidth = checked((long)Math.Round(m_lBoxWidth * factor.Width));
+            m_lLabelWidth = checked((long)Math.Round(m_lLabelWidth * factor.Width));
             base.ScaleControl(factor, specified & BoundsSpecified.Location);
             UpdateSize();
         }

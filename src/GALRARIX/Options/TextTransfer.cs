@@ -74,8 +74,7 @@ namespace GALRARIX.Options
             TextSelect TextBox = (TextSelect)sender;
             // sender is the TextSelect itself, because its TextChanged event passes this.
             TextInfo TextControl = (TextInfo)m_oTextSelects[TextBox.Name];
-            string TextString = TextControl.TextName;
-            m_oOptionStore.set_Text(TextString, TextBox.Text);
+            m_oOptionStore.set_Text(TextControl.TextName, TextBox.Text);
         }
 
         public void Destroy()
