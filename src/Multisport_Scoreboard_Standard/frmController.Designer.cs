@@ -1373,7 +1373,7 @@ namespace Multisport_Scoreboard_Standard
 			Microsoft.VisualBasic.Collection stretchExclude = null;
 			this.m_oStretch = new GALRARIX.Common.Stretch(ref stretchTarget, ref stretchExclude);
 			this.m_oStretch.RecordProps();
-			string strAppName = "Multisport Scoreboard Standard";
+			string strAppName = modScoreboard.cAppName;
 			string strWindowName = "Controller";
 			System.Windows.Forms.Form frmThis = this;
 			this.m_oWindowState = new GALRARIX.Common.WindowState(ref strAppName, ref strWindowName, ref frmThis);

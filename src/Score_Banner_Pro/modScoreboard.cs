@@ -101,9 +101,9 @@ namespace Score_Banner_Pro
 			{
 				// Entries are added for all three items, even ones not allowed here. The loop
 				// below skips names that have no item.
-				SBOptions.TextAdd(cTTITeamLogo, Conversions.ToString(1), "");
-				SBOptions.TextAdd(cTTITeamName, Conversions.ToString(2), "");
-				SBOptions.TextAdd(cTTITeamScore, Conversions.ToString(3), "");
+				SBOptions.TextAdd(cTTITeamLogo, "1", "");
+				SBOptions.TextAdd(cTTITeamName, "2", "");
+				SBOptions.TextAdd(cTTITeamScore, "3", "");
 
 				SBOptions.LoadFromRegistry(mProgramNameInRegistry);
 
@@ -253,13 +253,13 @@ namespace Score_Banner_Pro
 				// The defaults 1 to 7 follow the order of the constants. A new item needs a
 				// default here, a flag and add in the constructor, and a guarded write in
 				// SaveSettings.
-				SBOptions.TextAdd(cTMIScoreboardLogo, Conversions.ToString(1), "");
-				SBOptions.TextAdd(cTMITeamHome, Conversions.ToString(2), "");
-				SBOptions.TextAdd(cTMITeamVisitor, Conversions.ToString(3), "");
-				SBOptions.TextAdd(cTMIPeriod, Conversions.ToString(4), "");
-				SBOptions.TextAdd(cTMIPeriodTime, Conversions.ToString(5), "");
-				SBOptions.TextAdd(cTMIShotClock, Conversions.ToString(6), "");
-				SBOptions.TextAdd(cTMIDownAndDistance, Conversions.ToString(7), "");
+				SBOptions.TextAdd(cTMIScoreboardLogo, "1", "");
+				SBOptions.TextAdd(cTMITeamHome, "2", "");
+				SBOptions.TextAdd(cTMITeamVisitor, "3", "");
+				SBOptions.TextAdd(cTMIPeriod, "4", "");
+				SBOptions.TextAdd(cTMIPeriodTime, "5", "");
+				SBOptions.TextAdd(cTMIShotClock, "6", "");
+				SBOptions.TextAdd(cTMIDownAndDistance, "7", "");
 
 				SBOptions.LoadFromRegistry(mProgramNameInRegistry);
 
@@ -342,7 +342,7 @@ namespace Score_Banner_Pro
 		public class ShownFields // Defines which controls are shown
 		{
 			private GALRARIX.Options.OptionStore SBOptions = new GALRARIX.Options.OptionStore();
-			private Dictionary<string, SFItem> mb = new Dictionary<string, SFItem>();
+			private Dictionary<string, SFItem> mItems = new Dictionary<string, SFItem>();
 			private string mProgramNameInRegistry;
 			private bool mAllowTitle;
 			private bool mAllowTOLs;
@@ -353,27 +353,27 @@ namespace Score_Banner_Pro
 				mProgramNameInRegistry = ProgramNameInRegistry;
 				mAllowTitle = AllowTitle;
 				mAllowTOLs = AllowTOLs;
-				if (AllowTitle) mb.Add(cTShownFieldsTitle, new SFItem("Scoreboard Title", cTShownFieldsTitle));
-				if (AllowTOLs) mb.Add(cTShownFieldsTOLs, new SFItem("Time Outs Left", cTShownFieldsTOLs));
+				if (AllowTitle) mItems.Add(cTShownFieldsTitle, new SFItem("Scoreboard Title", cTShownFieldsTitle));
+				if (AllowTOLs) mItems.Add(cTShownFieldsTOLs, new SFItem("Time Outs Left", cTShownFieldsTOLs));
 				LoadSettings();
 			}
 
 			public void LoadSettings()
 			{
 				// Both fields default to 0, which means hidden.
-				SBOptions.TextAdd(cTShownFieldsTitle, Conversions.ToString(0), "");
-				SBOptions.TextAdd(cTShownFieldsTOLs, Conversions.ToString(0), "");
+				SBOptions.TextAdd(cTShownFieldsTitle, "0", "");
+				SBOptions.TextAdd(cTShownFieldsTOLs, "0", "");
 
 				SBOptions.LoadFromRegistry(mProgramNameInRegistry);
 
 				foreach (object name in SBOptions.TextNames)
 				{
 					string elem = Conversions.ToString(name);
-					if (mb.ContainsKey(elem))
+					if (mItems.ContainsKey(elem))
 					{
 						// The stored default "0" converts to false, so optional fields start
 						// hidden until a saved value says otherwise.
-						mb[elem].Visibility = Conversions.ToBoolean(SBOptions.get_Text(elem));
+						mItems[elem].Visibility = Conversions.ToBoolean(SBOptions.get_Text(elem));
 					}
 				}
 			}
@@ -382,8 +382,8 @@ namespace Score_Banner_Pro
 			{
 				// Visibility is saved as a number from Int rather than as "True"/"False".
 				// ToBoolean reads either form back.
-				if (mAllowTitle) SBOptions.set_Text(cTShownFieldsTitle, Conversions.ToString(Microsoft.VisualBasic.Conversion.Int((object)mb[cTShownFieldsTitle].Visibility)));
-				if (mAllowTOLs) SBOptions.set_Text(cTShownFieldsTOLs, Conversions.ToString(Microsoft.VisualBasic.Conversion.Int((object)mb[cTShownFieldsTOLs].Visibility)));
+				if (mAllowTitle) SBOptions.set_Text(cTShownFieldsTitle, Conversions.ToString(Microsoft.VisualBasic.Conversion.Int(mItems[cTShownFieldsTitle].Visibility)));
+				if (mAllowTOLs) SBOptions.set_Text(cTShownFieldsTOLs, Conversions.ToString(Microsoft.VisualBasic.Conversion.Int(mItems[cTShownFieldsTOLs].Visibility)));
 				SBOptions.SaveToRegistry(mProgramNameInRegistry);
 			}
 
@@ -393,7 +393,7 @@ namespace Score_Banner_Pro
 			/// </summary>
 			public Dictionary<string, SFItem> Items()
 			{
-				return mb;
+				return mItems;
 			}
 		}
 
