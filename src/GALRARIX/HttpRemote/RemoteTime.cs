@@ -54,10 +54,10 @@ namespace GALRARIX.HttpRemote
                 return;
 
             // OK, it is us.  Are we the actor or the actee?
-            string oUpperStr = Strings.UCase(oCmd.Action);
+            string sUpperStr = Strings.UCase(oCmd.Action);
             // Action is upper-cased first, so "set", "Set" and "SET" all match; any other action
             // is silently dropped.
-            if (Operators.CompareString(oUpperStr, "SET", false) == 0)
+            if (Operators.CompareString(sUpperStr, "SET", false) == 0)
             {
                 long lTheTime = 0;
                 TimeSpan tTheTimespan = new TimeSpan();
@@ -125,13 +125,13 @@ namespace GALRARIX.HttpRemote
 
         public RemoteTimeEntryField GetRemoteContentEntryField(long WidthHours, long WidthMinutes, long WidthSeconds, long PartialSecondsWidth, string PartialSecondsText, long PartialSecondsDivisor)
         {
-            RemoteTime tType = this;
-            return new RemoteTimeEntryField(ref tType, WidthHours, WidthMinutes, WidthSeconds, PartialSecondsWidth, PartialSecondsText, PartialSecondsDivisor);
+            RemoteTime oRemoteTime = this;
+            return new RemoteTimeEntryField(ref oRemoteTime, WidthHours, WidthMinutes, WidthSeconds, PartialSecondsWidth, PartialSecondsText, PartialSecondsDivisor);
         }
         public RemoteTimeEntryField GetRemoteContentEntryField(long WidthMinutes, long WidthSeconds, long PartialSecondsWidth, string PartialSecondsText, long PartialSecondsDivisor)
         {
-            RemoteTime tType = this;
-            return new RemoteTimeEntryField(ref tType, WidthMinutes, WidthSeconds, PartialSecondsWidth, PartialSecondsText, PartialSecondsDivisor);
+            RemoteTime oRemoteTime = this;
+            return new RemoteTimeEntryField(ref oRemoteTime, WidthMinutes, WidthSeconds, PartialSecondsWidth, PartialSecondsText, PartialSecondsDivisor);
         }
 
         private class RemoteTimeCommand
